@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using SupportLibrary.Forms;
-using ConfigSupport;
 using Communication;
-using Communication.Commons.Constants;
 using CommonVariables;
 using BaseImplementModule.Commons.Functions;
 using ExamineManager.Functions.Forms;

@@ -146,19 +146,20 @@ namespace ExControls
         public void sortItems(bool descending)
         {
             if (DataSource != null || Items.Count < 2) return;
-            object selected = SelectedItem;
-            List<object> items = Items.Cast<object>().ToList();
-            Func<object, string> key = o => o == null ? "" : (o.ToString() ?? "");
-            List<object> sorted = descending
-                ? items.OrderByDescending(key, StringComparer.CurrentCultureIgnoreCase).ToList()
-                : items.OrderBy(key, StringComparer.CurrentCultureIgnoreCase).ToList();
-            int newIndex = selected == null ? -1 : sorted.FindIndex(o => ReferenceEquals(o, selected));
+            int oldIndex = SelectedIndex;
+            List<int> order = Enumerable.Range(0, Items.Count).ToList();
+            Func<int, string> key = i => Items[i] == null ? "" : (Items[i].ToString() ?? "");
+            order = (descending
+                ? order.OrderByDescending(key, StringComparer.CurrentCultureIgnoreCase)
+                : order.OrderBy(key, StringComparer.CurrentCultureIgnoreCase)).ToList();
+            object[] sorted = order.Select(i => Items[i]).ToArray();
+            int newIndex = order.IndexOf(oldIndex);
             _quiet = true;
             BeginUpdate();
             try
             {
                 Items.Clear();
-                Items.AddRange(sorted.ToArray());
+                Items.AddRange(sorted);
                 SelectedIndex = newIndex;
             }
             finally

@@ -250,11 +250,5 @@ namespace ISevicesLib.Factories
                 services = new MemoryBusinessServices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, MemoryBusinessServices.DataFileName));
             return services;
         }
-
-        /// <summary>Replaces the server, as the host does at start.</summary>
-        public static void setBusinessServices(IBusinessServices businessServices)
-        {
-            services = businessServices;
-        }
     }
 }

@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using Entities;
 using SupportLibrary.Forms;
 using Communication;
-using Communication.DTO.Patient.Request;
-using Communication.DTO.Personnel.Request;
 using ISevicesLib.Factories;
 using AppcationExceptions;
 using Translator;
-using Communication.Commons.Constants;
 using CommonVariables;
 using Communication.Commons.Defines;
 

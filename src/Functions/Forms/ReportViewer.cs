@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Entities;
 using CommonVariables;
-using Communication.Exceptions;
 using Translator;
 using SupportLibrary.Forms;
-using Communication.DTO.InsuranceBranch.Result;
 using ISevicesLib.Factories;
 
 namespace ExamineManager.Functions.Forms

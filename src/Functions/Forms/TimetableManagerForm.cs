@@ -11,14 +11,11 @@ using Entities;
 using Entities.Commons;
 using ExamineManager.Functions.Forms.DialogSearchs;
 using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.Shared;
 using Communication;
 using Monitors;
 using BaseImplementModule.Commons.Forms;
 using Communication.Commons.Defines;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.ReportSource;
-using TextBoxEditorControl;
 using PanelControl.Controls.Windows;
 using Calendar;
 using ExamineManager.Properties;
@@ -127,13 +124,13 @@ namespace ExamineManager.Functions.Forms
             InitEventHandlers();
         }
         /// <summary>
-        /// Column 3 is given date sorting, and the name and phone columns are set to sort as
+        /// The date column is given date sorting, and the name and phone columns are set to sort as
         /// numbers.
         /// </summary>
         void InitSetting()
         {
             string dateFormat = EnvironmentVars.getDateFormat();
-            lv_Schedule.setDateColumnStyle(3, EnvironmentVars.getCultureInfo());
+            lv_Schedule.setDateColumnStyle(Date_Col_Index, EnvironmentVars.getCultureInfo());
             lv_Schedule.setColumnStyle(PatientName_Col_Index, HeaderStyles.Number);
             lv_Schedule.setColumnStyle(PatientTel_Col_Index, HeaderStyles.Number);
         }
@@ -883,8 +880,7 @@ namespace ExamineManager.Functions.Forms
                         + entity.StartTime.ToString(timeFormat)
                         + " - Đến: "
                         + entity.EndTime.ToString(timeFormat);
-                    // The date is formatted as dd-MM-yyyy. InitSetting registers column 3 for date
-                    // sorting, not this column.
+                    // The date is formatted as dd-MM-yyyy, which InitSetting registers for date sorting.
                     item.SubItems[6].Text = entity.StartTime.ToString("dd-MM-yyyy");
                     item.Tag = entity;
                     this.lv_Schedule.Items.Add(item);
@@ -2093,7 +2089,7 @@ namespace ExamineManager.Functions.Forms
                         temp.Patient = bs.SelectPatientById(temp.PatientID,
                             false);
                         temp.Doctor = bs.SelectEmployeeByIdWithNoPicture(temp.DoctorID);
-                        TestReport form = new TestReport();
+                        ReportViewer form = new ReportViewer();
                         form.Appointment = temp;
                         form.ShowDialog();
                         
