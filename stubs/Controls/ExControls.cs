@@ -124,25 +124,6 @@ namespace ExControls
             }
         }
 
-        public override string Text
-        {
-            get { return base.Text; }
-            set
-            {
-                if (DropDownStyle != ComboBoxStyle.DropDownList) { base.Text = value; return; }
-                string s = value ?? "";
-                int index = -1;
-                if (s.Length == 0)
-                {
-                    for (int i = 0; i < Items.Count; i++)
-                        if (GetItemText(Items[i]) == "") { index = i; break; }
-                }
-                else
-                    index = FindStringExact(s);
-                if (SelectedIndex != index) SelectedIndex = index;
-            }
-        }
-
         public void sortItems(bool descending)
         {
             if (DataSource != null || Items.Count < 2) return;

@@ -21,13 +21,14 @@ namespace BaseImplementModule
     {
         readonly List<Commons.Functions.AbsFunction> functions = new List<Commons.Functions.AbsFunction>();
         readonly Dictionary<Type, Commons.Forms.BaseForm> forms = new Dictionary<Type, Commons.Forms.BaseForm>();
+        readonly Commons.Forms.BaseFormSpaceHolder placeHolder;
         Commons.Functions.AbsFunction activeFunction;
 
         public BaseModule(IMainframe mainframe, Commons.Forms.BaseFormSpaceHolder placeHolder,
             params Commons.Functions.AbsFunction[] moduleFunctions)
         {
             Mainframe = mainframe;
-            PlaceHolder = placeHolder;
+            this.placeHolder = placeHolder;
             functions.AddRange(moduleFunctions);
         }
 
@@ -35,16 +36,15 @@ namespace BaseImplementModule
         public event EventHandler OnUnActiveFunction;
 
         public IMainframe Mainframe { get; private set; }
-        public Commons.Forms.BaseFormSpaceHolder PlaceHolder { get; private set; }
 
         /// <summary>Joins the functions and the place holder to the module, then shows the buttons.</summary>
         public void Init()
         {
             foreach (Commons.Functions.AbsFunction function in functions)
                 function.Join(this);
-            PlaceHolder.Module = this;
-            PlaceHolder.Init();
-            PlaceHolder.ShowFunctionButtons(functions);
+            placeHolder.Module = this;
+            placeHolder.Init();
+            placeHolder.ShowFunctionButtons(functions);
         }
 
         public Commons.Functions.AbsFunction getFunctionWithId(string functionId)
@@ -87,11 +87,11 @@ namespace BaseImplementModule
                 form.Function = activeFunction;
                 form.Dock = DockStyle.Fill;
                 forms.Add(formType, form);
-                PlaceHolder.FormContainer.Add(form);
+                placeHolder.FormContainer.Add(form);
                 form.connectHandler();
                 form.LoadData();
             }
-            Control.ControlCollection container = PlaceHolder.FormContainer;
+            Control.ControlCollection container = placeHolder.FormContainer;
             foreach (Control control in container)
                 control.Visible = control == form;
         }

@@ -48,7 +48,7 @@ namespace ExamineManager.Tests
         /// <summary>The form shown in the module's place holder.</summary>
         public BaseForm Form
         {
-            get { return Window.Module.PlaceHolder.FormContainer.OfType<BaseForm>().Single(f => f.Visible); }
+            get { return Window.Controls.OfType<FormPlaceHolder>().Single().FormContainer.OfType<BaseForm>().Single(f => f.Visible); }
         }
 
         public static bool Loading(BaseForm form)

@@ -56,7 +56,7 @@ namespace ExamineManager.Tests
             using (Session s = new Session())
                 Session.OnUi(delegate
                 {
-                    FormPlaceHolder holder = (FormPlaceHolder)s.Window.Module.PlaceHolder;
+                    FormPlaceHolder holder = s.Window.Controls.OfType<FormPlaceHolder>().Single();
                     Control schedule = (Control)Session.Field(holder, "bt_ScheduleManager");
                     Control mine = (Control)Session.Field(holder, "bt_MySchedule");
                     object first = s.Form;

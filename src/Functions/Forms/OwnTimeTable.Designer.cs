@@ -10,8 +10,6 @@ namespace ExamineManager.Functions.Forms
             // 
             // OwnTimeTable
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "OwnTimeTable";
             this.ResumeLayout(false);
             this.PerformLayout();
