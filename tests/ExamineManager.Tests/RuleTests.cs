@@ -146,7 +146,7 @@ namespace ExamineManager.Tests
         }
 
         [Fact]
-        public void Slip_LeavesOutAMissingDoctorAndBirthdayAndNamesTheSex()
+        public void Slip_LeavesOutAMissingDoctorBirthdayOrPatientAndNamesTheSex()
         {
             using (Session s = new Session("2"))
                 Session.OnUi(delegate
@@ -161,6 +161,9 @@ namespace ExamineManager.Tests
                         Assert.Contains(line, slip);
                     appointment.Patient = s.Server.SelectPatientById(2, false);
                     Assert.Contains("Sex: Nữ\n", Slip(appointment));
+                    appointment.Patient = null;
+                    foreach (string line in new[] { "PatientName: \n", "Sex: \n", "PatientId: \n", "Content: Khám\n" })
+                        Assert.Contains(line, Slip(appointment));
                 });
         }
 

@@ -55,19 +55,19 @@ namespace ExamineManager.Functions.Forms
             #endregion
             #region private
             string sPatientName = Appointment.Patient != null ? Appointment.Patient.FullName.TrimStart() : "";
-            string sBirthDay = Appointment.Patient.Birthday.ToString("dd-MM-yyyy");
+            string sBirthDay = Appointment.Patient != null ? Appointment.Patient.Birthday.ToString("dd-MM-yyyy") : "";
             // The value "01-01-0001" comes from DateTime.MinValue, which is treated as "no
             // birthday recorded" and printed as blank.
             if (sBirthDay.Equals("01-01-0001"))
                 sBirthDay = "";
-            string sSex = "Nam";
+            string sSex = Appointment.Patient != null ? "Nam" : "";
             // Only Sex == 0 prints "Nữ". Every other value, including unexpected ones, prints
-            // "Nam".
-            if (Appointment.Patient.Sex == 0)
+            // "Nam", and no patient prints nothing.
+            if (Appointment.Patient != null && Appointment.Patient.Sex == 0)
             {
                 sSex = "Nữ";
             }
-            string sIdentityCard = Appointment.Patient.IdentityCard;
+            string sIdentityCard = Appointment.Patient != null ? Appointment.Patient.IdentityCard : "";
             string sPatientAddress = Appointment.Patient != null ? Appointment.Patient.Address : "";
             string sPatientPhone = Appointment.Patient != null ? Appointment.Patient.Phone : "";
             string sPatientMobile = Appointment.Patient != null ? Appointment.Patient.MobiPhone : "";
@@ -88,9 +88,10 @@ namespace ExamineManager.Functions.Forms
 
             // lấy thông tin bệnh nhân
             ISevicesLib.IBusinessServices service = AbstractServiceFactory.getServiceFactory().CreateBusinessServices();
-            // The patient is reloaded from the service to get insurance details. When the lookup
-            // returns null, the insurance, day, month and year columns print as empty strings.
-            PatientEntity patient = service.SelectPatientById(Appointment.Patient.Id, true);
+            // The patient is reloaded from the service to get insurance details. When there is no
+            // patient or the lookup returns null, the insurance, day, month and year columns print
+            // as empty strings.
+            PatientEntity patient = Appointment.Patient != null ? service.SelectPatientById(Appointment.Patient.Id, true) : null;
             if (patient != null)
                 Appointment.Patient.InsuranceBranchEntity = patient.InsuranceBranchEntity;
 
@@ -101,7 +102,7 @@ namespace ExamineManager.Functions.Forms
                 clinicInfoDataSetDS.AppointmentInfoTable.AddAppointmentInfoTableRow(sPatientName, sBirthDay, sSex,
                     Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Id),
                     sIdentityCard, sPatientAddress, sPatientPhone, sPatientMobile, sPatientEmail, sDocTorName, sStartTime,
-                    sEndTime, Appointment.Content, ssDate, Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Patient.Id),
+                    sEndTime, Appointment.Content, ssDate, Appointment.Patient != null ? Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Patient.Id) : "",
                     Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Doctor.Id),
                     patient == null ? "" : patient.Number_Insurance,
                     patient == null || patient.InsuranceBranchEntity == null ? "" : patient.InsuranceBranchEntity.Insurance_Branch_Name,
@@ -114,7 +115,7 @@ namespace ExamineManager.Functions.Forms
                     sIdentityCard, sPatientAddress, 
                     sPatientPhone, sPatientMobile, 
                     sPatientEmail, sDocTorName,
-                    sStartTime, sEndTime, Appointment.Content, ssDate, Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Patient.Id), "",
+                    sStartTime, sEndTime, Appointment.Content, ssDate, Appointment.Patient != null ? Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Patient.Id) : "", "",
                     patient == null ? "" : patient.Number_Insurance,
                     patient == null || patient.InsuranceBranchEntity == null ? "" : patient.InsuranceBranchEntity.Insurance_Branch_Name,
                     patient == null ? "" : patient.Day, patient == null ? "" : patient.Month, patient == null ? "" : patient.Year);
