@@ -17,6 +17,11 @@ namespace CrystalDecisions.CrystalReports.Engine
             dataSource = dataSet;
         }
 
+        /// <summary>Releases an open report: the stand-in opens no report engine, so there is nothing to release.</summary>
+        public void Close()
+        {
+        }
+
         /// <summary>Each table's rows, a "column: value" line each column.</summary>
         public override string ToString()
         {

@@ -122,10 +122,11 @@ namespace ExamineManager.Functions.Forms
             }
 
             // The data source must be set before the report is handed to the viewer, so the viewer
-            // shows the filled dataset.
+            // shows the filled dataset. The report is closed with the form, which releases it.
             Reports.AppointmentReport ard = new Reports.AppointmentReport();
             ard.SetDataSource(clinicInfoDataSetDS);
             crystalReportViewer.ReportSource = ard;
+            this.FormClosed += delegate { ard.Close(); };
             #endregion
         }
 
