@@ -125,14 +125,14 @@ namespace ExamineManager.Functions.Forms
         }
         /// <summary>
         /// The date column is given date sorting, and the name and phone columns are set to sort as
-        /// numbers.
+        /// text.
         /// </summary>
         void InitSetting()
         {
             string dateFormat = EnvironmentVars.getDateFormat();
             lv_Schedule.setDateColumnStyle(Date_Col_Index, EnvironmentVars.getCultureInfo());
-            lv_Schedule.setColumnStyle(PatientName_Col_Index, HeaderStyles.Number);
-            lv_Schedule.setColumnStyle(PatientTel_Col_Index, HeaderStyles.Number);
+            lv_Schedule.setColumnStyle(PatientName_Col_Index, HeaderStyles.String);
+            lv_Schedule.setColumnStyle(PatientTel_Col_Index, HeaderStyles.String);
         }
         /// <summary>
         /// The order matters here. Controls and combos are filled before isLoading is set. The
@@ -373,7 +373,7 @@ namespace ExamineManager.Functions.Forms
         private void Monitor_OnDeleteAppointment(Monitors.Events.DataChangedEvent e)
         {
             AppointmentEntity entity = e.Entity as AppointmentEntity;
-            if (entity == null)
+            if (entity == null || listAppointment == null)
                 return;
             AppointmentEntity temp = null;
             for (int i = 0; i < listAppointment.Count; i++)
@@ -421,7 +421,7 @@ namespace ExamineManager.Functions.Forms
         /// </summary>
         private void updateAppointmentToUI(AppointmentEntity entity)
         {
-            if (entity == null)
+            if (entity == null || listAppointment == null)
                 return;
             for (int i = 0; i < listAppointment.Count; i++)
             {
@@ -557,7 +557,7 @@ namespace ExamineManager.Functions.Forms
                             {
                                 entity.Patient = selectPatient(entity.PatientID);
                             }
-                            text = "Bệnh nhân:" + entity.Patient.FullName;
+                            text = entity.Patient != null ? "Bệnh nhân:" + entity.Patient.FullName : "";
                         }
                         if (emp != null)
                         {
@@ -925,7 +925,7 @@ namespace ExamineManager.Functions.Forms
                     {
                         entity.Patient = selectPatient(entity.PatientID);
                     }
-                    text = "Bệnh nhân:" + entity.Patient.FullName;
+                    text = entity.Patient != null ? "Bệnh nhân:" + entity.Patient.FullName : "";
                 }
                 if (emp != null)
                 {
@@ -1516,7 +1516,7 @@ namespace ExamineManager.Functions.Forms
                     setStartTime(dayView_Schedule.SelectionStart);
                     setEndTime(dayView_Schedule.SelectionEnd);
                     dtp_Date.Value = dayView_Schedule.SelectionStart.Date;
-                    if (dtp_Date.Value.ToString() == "1/1/0001 12:00:00 AM")
+                    if (dtp_Date.Value == DateTime.MinValue)
                     {
                         dtp_Date.Value = DateTime.Now;
                     }
@@ -1579,9 +1579,9 @@ namespace ExamineManager.Functions.Forms
         }
         /// <summary>
         /// Saves in the current action state. Checks run in order: a date is set, start is before
-        /// end, and a patient is chosen. Any failure returns with the form still in edit mode. The
-        /// views are not changed here; they change when the monitor raises its insert or update
-        /// event.
+        /// end, and a patient is chosen. Any failure, and a failed service call, returns with the
+        /// form still in edit mode. The views are not changed here; they change when the monitor
+        /// raises its insert or update event.
         /// </summary>
         private void bt_Save_Click(object sender, EventArgs e)
         {
@@ -1655,10 +1655,12 @@ namespace ExamineManager.Functions.Forms
                 catch (CommonException ex)
                 {
                     ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
                 catch (Exception e1)
                 {
                     ExMessageBox.Show(ExceptionTranslator.UnknowException(e1), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
             }
             // Edits AppointmentToModify in place, and that object is also the Tag of the displayed
@@ -1705,10 +1707,12 @@ namespace ExamineManager.Functions.Forms
                 catch (CommonException ex)
                 {
                     ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
                 catch (Exception e1)
                 {
                     ExMessageBox.Show(ExceptionTranslator.UnknowException(e1), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
             }
             EnableControl(false);
@@ -2176,6 +2180,7 @@ namespace ExamineManager.Functions.Forms
                     }
                 }
             }
+            entity = null;
             if (lv_Schedule.SelectedItems.Count > 0)
             {
                 entity = lv_Schedule.SelectedItems[0].Tag as AppointmentEntity;
