@@ -467,40 +467,40 @@ namespace ExamineManager.Functions.Forms
                             item.SubItems[PatientName_Col_Index].Text = entity.Patient.Name;
                             if (entity.Patient.MobiPhone != "" && entity.Patient.Phone != "")
                             {
-                                item.SubItems[2].Text = entity.Patient.MobiPhone + " - " + entity.Patient.Phone;
+                                item.SubItems[PatientTel_Col_Index].Text = entity.Patient.MobiPhone + " - " + entity.Patient.Phone;
                             }
                             else if (entity.Patient.MobiPhone != "")
                             {
-                                item.SubItems[2].Text = entity.Patient.MobiPhone;
+                                item.SubItems[PatientTel_Col_Index].Text = entity.Patient.MobiPhone;
                             }
                             else if (entity.Patient.Phone != "")
                             {
-                                item.SubItems[2].Text = entity.Patient.Phone;
+                                item.SubItems[PatientTel_Col_Index].Text = entity.Patient.Phone;
                             }
                             else
                             {
-                                item.SubItems[2].Text = "";
+                                item.SubItems[PatientTel_Col_Index].Text = "";
                             }
                         }
                         else
                         {
                             item.SubItems[PatientId_Col_Index].Text = "";
                             item.SubItems[PatientName_Col_Index].Text = "";
-                            item.SubItems[2].Text = "";
+                            item.SubItems[PatientTel_Col_Index].Text = "";
                         }
                         if (entity.Doctor != null)
                         {
                             if (entity.Doctor != null)
                             {
-                                item.SubItems[3].Text = entity.Doctor.FullName;
+                                item.SubItems[DoctorName_Col_Index].Text = entity.Doctor.FullName;
                             }
                         }
-                        item.SubItems[4].Text = entity.Content;
-                        item.SubItems[5].Text = "Từ: "
+                        item.SubItems[Content_Col_Index].Text = entity.Content;
+                        item.SubItems[Time_Col_Index].Text = "Từ: "
                             + entity.StartTime.ToString(timeFormat)
                             + " - Đến: "
                             + entity.EndTime.ToString(timeFormat);
-                        item.SubItems[6].Text = entity.StartTime.ToString("dd-MM-yyyy");
+                        item.SubItems[Date_Col_Index].Text = entity.StartTime.ToString("dd-MM-yyyy");
                         item.Tag = entity;
                         lv_Schedule.Items[i].Selected = true;
                         break;
@@ -853,35 +853,35 @@ namespace ExamineManager.Functions.Forms
                     // non-empty, otherwise whichever one is present, otherwise nothing.
                     if (entity.Patient.MobiPhone != "" && entity.Patient.Phone != "")
                     {
-                        item.SubItems[2].Text = entity.Patient.MobiPhone + " - " + entity.Patient.Phone;
+                        item.SubItems[PatientTel_Col_Index].Text = entity.Patient.MobiPhone + " - " + entity.Patient.Phone;
                     }
                     else if (entity.Patient.MobiPhone != "")
                     {
-                        item.SubItems[2].Text = entity.Patient.MobiPhone;
+                        item.SubItems[PatientTel_Col_Index].Text = entity.Patient.MobiPhone;
                     }
                     else if (entity.Patient.Phone != "")
                     {
-                        item.SubItems[2].Text = entity.Patient.Phone;
+                        item.SubItems[PatientTel_Col_Index].Text = entity.Patient.Phone;
                     }
                     else
                     {
-                        item.SubItems[2].Text = "";
+                        item.SubItems[PatientTel_Col_Index].Text = "";
                     }
 
                     if (entity.Doctor != null)
                     {
                         if (entity.Doctor != null)
                         {
-                            item.SubItems[3].Text = entity.Doctor.FullName;
+                            item.SubItems[DoctorName_Col_Index].Text = entity.Doctor.FullName;
                         }
                     }
-                    item.SubItems[4].Text = entity.Content;
-                    item.SubItems[5].Text = "Từ: "
+                    item.SubItems[Content_Col_Index].Text = entity.Content;
+                    item.SubItems[Time_Col_Index].Text = "Từ: "
                         + entity.StartTime.ToString(timeFormat)
                         + " - Đến: "
                         + entity.EndTime.ToString(timeFormat);
                     // The date is formatted as dd-MM-yyyy, which InitSetting registers for date sorting.
-                    item.SubItems[6].Text = entity.StartTime.ToString("dd-MM-yyyy");
+                    item.SubItems[Date_Col_Index].Text = entity.StartTime.ToString("dd-MM-yyyy");
                     item.Tag = entity;
                     this.lv_Schedule.Items.Add(item);
                 }
