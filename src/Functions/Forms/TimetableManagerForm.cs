@@ -184,8 +184,8 @@ namespace ExamineManager.Functions.Forms
             InitCbbEmployee();
         }
         /// <summary>
-        /// For a user whose group state is 2, the doctor combo is fixed to that user's own name and
-        /// made read-only. Appointments they create default to themselves.
+        /// For a doctor (a user whose group state is DoctorTypeID), the doctor combo is fixed to that
+        /// user's own name and made read-only. Appointments they create default to themselves.
         /// </summary>
         public virtual void InitCbbEmployee()
         {
@@ -197,8 +197,7 @@ namespace ExamineManager.Functions.Forms
                 this.cbb_Employee.Items.Add(listEmployee[i]);
             }
             this.cbb_Employee.sortItems(false);
-                // Group state 2 is also the value used to load the doctor list.
-                if (Module.Mainframe.getUser().Group.GroupState == 2)
+                if (Module.Mainframe.getUser().Group.GroupState == Constants.DoctorTypeID)
                 {
                     this.cbb_Employee.Text = Module.Mainframe.getUser().Employee.FullName;
                     this.cbb_Employee.ReadOnly = true;
@@ -214,7 +213,7 @@ namespace ExamineManager.Functions.Forms
                 this.cbb_SearchDoctor.Items.Add(listEmployee[i]);
             }
             this.cbb_SearchDoctor.sortItems(false);
-            if (Module.Mainframe.getUser().Group.GroupState == 2)
+            if (Module.Mainframe.getUser().Group.GroupState == Constants.DoctorTypeID)
             {
                 this.cbb_SearchDoctor.Text = Module.Mainframe.getUser().Employee.FullName;
             }
@@ -1038,7 +1037,7 @@ namespace ExamineManager.Functions.Forms
             {
                 AbstractServiceFactory f = AbstractServiceFactory.getServiceFactory();
                 ISevicesLib.IBusinessServices bs = f.CreateBusinessServices();
-                return bs.SelectEmployeeByGroupStateWithNoPicture(2);
+                return bs.SelectEmployeeByGroupStateWithNoPicture(Constants.DoctorTypeID);
             }
             catch (CommonException ex)
             {
@@ -1057,7 +1056,7 @@ namespace ExamineManager.Functions.Forms
             ISevicesLib.IBusinessServices bs = f.CreateBusinessServices();
             try
             {
-                return bs.SelectEmployeeByGroupState(2);
+                return bs.SelectEmployeeByGroupState(Constants.DoctorTypeID);
             }
             catch (CommonException ex)
             {

@@ -2,15 +2,13 @@ using System.Collections;
 using Entities;
 using ISevicesLib.Factories;
 using Communication.Commons.Defines;
+using ExamineManager.Commons;
 
 namespace ExamineManager.Functions.Forms.DialogSearchs
 {
-    /// <summary>Lets the user pick a doctor (an employee of group 2), filtered by name.</summary>
+    /// <summary>Lets the user pick a doctor (an employee of the doctors' group), filtered by name.</summary>
     public partial class DoctorSearchDialog : SearchDialog
     {
-        /// <summary>The group state of the doctors' group.</summary>
-        const int DoctorGroupState = 2;
-
         #region "Properties"
         /// <summary>The doctor chosen with OK or a double-click, or null when the dialog was cancelled.</summary>
         public EmployeeEntity DoctorSelected
@@ -33,7 +31,7 @@ namespace ExamineManager.Functions.Forms.DialogSearchs
         protected override IEnumerable LoadEntities()
         {
             ISevicesLib.IBusinessServices service = AbstractServiceFactory.getServiceFactory().CreateBusinessServices();
-            return service.SelectEmployeeByGroupState(DoctorGroupState);
+            return service.SelectEmployeeByGroupState(Constants.DoctorTypeID);
         }
 
         /// <summary>Mã NV, Họ tên.</summary>
