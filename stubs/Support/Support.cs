@@ -89,16 +89,11 @@ namespace CommonVariables
             clinicInfo = info;
         }
 
-        public static string getDateFormat()
-        {
-            return "dd-MM-yyyy";
-        }
-
-        /// <summary>The program's culture: Vietnamese, with dates written as getDateFormat.</summary>
+        /// <summary>The program's culture: Vietnamese, with dates written as dd-MM-yyyy.</summary>
         public static CultureInfo getCultureInfo()
         {
             CultureInfo culture = (CultureInfo)CultureInfo.GetCultureInfo("vi-VN").Clone();
-            culture.DateTimeFormat.ShortDatePattern = getDateFormat();
+            culture.DateTimeFormat.ShortDatePattern = "dd-MM-yyyy";
             culture.DateTimeFormat.DateSeparator = "-";
             return culture;
         }

@@ -129,7 +129,6 @@ namespace ExamineManager.Functions.Forms
         /// </summary>
         void InitSetting()
         {
-            string dateFormat = EnvironmentVars.getDateFormat();
             lv_Schedule.setDateColumnStyle(Date_Col_Index, EnvironmentVars.getCultureInfo());
             lv_Schedule.setColumnStyle(PatientName_Col_Index, HeaderStyles.String);
             lv_Schedule.setColumnStyle(PatientTel_Col_Index, HeaderStyles.String);
@@ -273,8 +272,7 @@ namespace ExamineManager.Functions.Forms
         {
             AbstractServiceFactory f = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IBusinessServices bs = f.CreateBusinessServices();
-            IList<AppointmentEntity> list = bs.SelectAppointmentByDate(from, to);
-            return list;
+            return bs.SelectAppointmentByDate(from, to);
         }
         /// <summary>
         /// The query range covers StartDate through StartDate plus DaysToShow minus 1, both ends by
@@ -303,7 +301,7 @@ namespace ExamineManager.Functions.Forms
                 CommandExecute.Execute(new LoadAppointmentDataDelegate(LoadAppointmentData),
                 new Worker.Delegates.CallbackDelagate(EndLoadAppointmentData),null);
             }
-            catch (Exception ex) { }
+            catch (Exception) { }
         }
         /// <summary>
         /// On any state other than completed, this reads e.Exception.InnerException.
@@ -451,8 +449,6 @@ namespace ExamineManager.Functions.Forms
                         ListViewItem item = lv_Schedule.Items[i];
                         string timeFormat = "HH:mm";
 
-                        AbstractServiceFactory f = AbstractServiceFactory.getServiceFactory();
-                        ISevicesLib.IBusinessServices bs = f.CreateBusinessServices();
                         // The patient is loaded only when PatientID is 0 or more. A negative id,
                         // which the update path in bt_Save_Click uses for no patient, clears the
                         // patient columns.
@@ -800,7 +796,6 @@ namespace ExamineManager.Functions.Forms
             ISevicesLib.IBusinessServices bs = f.CreateBusinessServices();
             PatientEntity patient =
                 bs.SelectPatientById(entity.PatientID, true);
-            System.Globalization.CultureInfo invC = new System.Globalization.CultureInfo("en-US");
             AppointmentEntity tempEntity = new AppointmentEntity();
             tempEntity.Id = entity.Id;
             tempEntity.Content = entity.Content;
@@ -1549,11 +1544,7 @@ namespace ExamineManager.Functions.Forms
                     {
                         try
                         {
-                            DateTime temp = this.dayView_Schedule.SelectionStart;
-                            bool bt = false;
                             setStartTime(this.dayView_Schedule.SelectionStart);
-                            temp = this.dayView_Schedule.SelectionEnd;
-                            bt = false;
                             setEndTime(this.dayView_Schedule.SelectionEnd);
                             dtp_Date.Value = DateTime.Now;
                         }
@@ -1620,7 +1611,6 @@ namespace ExamineManager.Functions.Forms
             EmployeeEntity employee = this.cbb_Employee.SelectedItem as EmployeeEntity;
             AbstractServiceFactory f = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IBusinessServices bs = f.CreateBusinessServices();
-            System.Globalization.CultureInfo invC = new System.Globalization.CultureInfo("en-US");
 
             if (actionState == ActionStates.Insert)
             {
@@ -1696,7 +1686,7 @@ namespace ExamineManager.Functions.Forms
                 AppointmentToModify.State = stateValue;
                 UserEntity user = Module.Mainframe.getUser();
 
-                AppointmentToModify.PersonSetting = Module.Mainframe.getUser().Employee;
+                AppointmentToModify.PersonSetting = user.Employee;
 
 
                 try
@@ -1737,9 +1727,7 @@ namespace ExamineManager.Functions.Forms
             actionState = ActionStates.NoAct;
             this.Function.endEdit();
             this.lv_Schedule.ReSort();
-            PatientEntity temp = new PatientEntity();
-            temp = null;
-            Module.Mainframe.setPatient(temp);
+            Module.Mainframe.setPatient(null);
         }
 
         /// <summary>
@@ -1828,8 +1816,7 @@ namespace ExamineManager.Functions.Forms
         {
             AppointmentStateEntity state =
                 this.cbb_StateExamination.SelectedItem as AppointmentStateEntity;
-            short result = state.Value;
-            return result;
+            return state.Value;
         }
         /// <summary>
         /// Filters the cached listAppointment in memory and does not call the service. Every filter
@@ -1920,12 +1907,9 @@ namespace ExamineManager.Functions.Forms
                 return;
             AbstractServiceFactory f = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IBusinessServices bs = f.CreateBusinessServices();
-            AppointmentEntity temp = entity;
-            if (temp == null)
-                return;
             try
             {
-                bs.DeleteAppointment(temp);
+                bs.DeleteAppointment(entity);
 
                 switch (tabControl_TimeSheet.SelectedIndex)
                 {
@@ -1976,9 +1960,7 @@ namespace ExamineManager.Functions.Forms
 
             actionState = ActionStates.NoAct;
             this.Function.endEdit();
-            PatientEntity temp = new PatientEntity();
-            temp = null;
-            Module.Mainframe.setPatient(temp);
+            Module.Mainframe.setPatient(null);
             bntViewPatient.Visible = false;
         }
 
@@ -2127,16 +2109,6 @@ namespace ExamineManager.Functions.Forms
 
         void CancelDayViewTab()
         {
-            string action = "";
-            if (actionState != ActionStates.NoAct)
-            {
-                action = "sửa";
-                if (actionState == ActionStates.Insert)
-                {
-                    action = "thêm mới";
-                }
-            }
-
             this.Function.endEdit();
             actionState = ActionStates.NoAct;
             EnableControl(false);
@@ -2226,13 +2198,13 @@ namespace ExamineManager.Functions.Forms
                 int numday = 0;
                 try
                 {
-                    numday = Convert.ToInt32(this.cbb_NumDisplay.Text.ToString().Trim());
+                    numday = Convert.ToInt32(this.cbb_NumDisplay.Text.Trim());
                 }
                 catch { }
                 this.dayView_Schedule.DaysToShow = numday;
                 this.SearchAppointment();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 
