@@ -156,7 +156,7 @@ namespace ExamineManager
             return LicenseKey;
         }
 
-        #region Override Abstrart Class
+        #region Override Abstract Class
         /// <summary>
         /// The function's Tag is how the active and inactive handlers find the button to highlight.
         /// Each ID must have exactly one CommandLink as its Tag, or the highlight step is skipped.

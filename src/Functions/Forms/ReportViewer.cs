@@ -43,8 +43,8 @@ namespace ExamineManager.Functions.Forms
         private void ReportViewer_Load(object sender, EventArgs e)
         {
             #region LogoClinic
-            ClinicInfoEntity CliniEntity = EnvironmentVars.getClinicInfo();
-            Image image = CliniEntity.Logo;
+            ClinicInfoEntity clinicEntity = EnvironmentVars.getClinicInfo();
+            Image image = clinicEntity.Logo;
             // The stream stays empty when the clinic has no logo, so the report receives a
             // zero-length byte array instead of an image.
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
@@ -73,8 +73,8 @@ namespace ExamineManager.Functions.Forms
             string sPatientMobile = Appointment.Patient != null ? Appointment.Patient.MobiPhone : "";
             string sPatientEmail = Appointment.Patient != null ? Appointment.Patient.Email : "";
             
-            string sDocTorName = Appointment.Doctor != null ? Appointment.Doctor.FullName.TrimStart() : "";
-            string ssDate = Appointment.StartTime.Date.ToString("dd-MM-yyyy");
+            string sDoctorName = Appointment.Doctor != null ? Appointment.Doctor.FullName.TrimStart() : "";
+            string sDate = Appointment.StartTime.Date.ToString("dd-MM-yyyy");
             // The hour has no padding but the minute is padded to two digits. For example, 9:05
             // prints "9 giờ 05".
             string sStartTime = Appointment.StartTime.Hour.ToString() + " giờ " + Appointment.StartTime.Minute.ToString("#00");
@@ -84,7 +84,7 @@ namespace ExamineManager.Functions.Forms
             Datasets.ClinicInfoDataSet clinicInfoDataSetDS = new Datasets.ClinicInfoDataSet();
             // GetBuffer returns the stream's whole internal buffer, which can be longer than the
             // data written to it. The clinic name is upper-cased for the slip header.
-            clinicInfoDataSetDS.ClinicInfoTable.AddClinicInfoTableRow(stream.GetBuffer(), CliniEntity.ClinicName.ToUpper(), CliniEntity.Address, CliniEntity.PhoneNumber, CliniEntity.Fax, CliniEntity.Email, CliniEntity.WebSite, CliniEntity.Province);
+            clinicInfoDataSetDS.ClinicInfoTable.AddClinicInfoTableRow(stream.GetBuffer(), clinicEntity.ClinicName.ToUpper(), clinicEntity.Address, clinicEntity.PhoneNumber, clinicEntity.Fax, clinicEntity.Email, clinicEntity.WebSite, clinicEntity.Province);
 
             // lấy thông tin bệnh nhân
             ISevicesLib.IBusinessServices service = AbstractServiceFactory.getServiceFactory().CreateBusinessServices();
@@ -101,8 +101,8 @@ namespace ExamineManager.Functions.Forms
             {
                 clinicInfoDataSetDS.AppointmentInfoTable.AddAppointmentInfoTableRow(sPatientName, sBirthDay, sSex,
                     Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Id),
-                    sIdentityCard, sPatientAddress, sPatientPhone, sPatientMobile, sPatientEmail, sDocTorName, sStartTime,
-                    sEndTime, Appointment.Content, ssDate, Appointment.Patient != null ? Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Patient.Id) : "",
+                    sIdentityCard, sPatientAddress, sPatientPhone, sPatientMobile, sPatientEmail, sDoctorName, sStartTime,
+                    sEndTime, Appointment.Content, sDate, Appointment.Patient != null ? Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Patient.Id) : "",
                     Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Doctor.Id),
                     patient == null ? "" : patient.Number_Insurance,
                     patient == null || patient.InsuranceBranchEntity == null ? "" : patient.InsuranceBranchEntity.Insurance_Branch_Name,
@@ -114,8 +114,8 @@ namespace ExamineManager.Functions.Forms
                     Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Id), 
                     sIdentityCard, sPatientAddress, 
                     sPatientPhone, sPatientMobile, 
-                    sPatientEmail, sDocTorName,
-                    sStartTime, sEndTime, Appointment.Content, ssDate, Appointment.Patient != null ? Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Patient.Id) : "", "",
+                    sPatientEmail, sDoctorName,
+                    sStartTime, sEndTime, Appointment.Content, sDate, Appointment.Patient != null ? Communication.Commons.Defines.FunctionCommon.IntIdToString(Appointment.Patient.Id) : "", "",
                     patient == null ? "" : patient.Number_Insurance,
                     patient == null || patient.InsuranceBranchEntity == null ? "" : patient.InsuranceBranchEntity.Insurance_Branch_Name,
                     patient == null ? "" : patient.Day, patient == null ? "" : patient.Month, patient == null ? "" : patient.Year);

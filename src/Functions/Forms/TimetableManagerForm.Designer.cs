@@ -269,7 +269,7 @@ namespace ExamineManager.Functions.Forms
             this.dtp_From.Size = new System.Drawing.Size(93, 20);
             this.dtp_From.TabIndex = 2;
             this.dtp_From.Value = null;
-            this.dtp_From.InvalidDate += new ExControls.ExDateEditor.InvalidDateEventHandler(this.InvalidDate_Fomat);
+            this.dtp_From.InvalidDate += new ExControls.ExDateEditor.InvalidDateEventHandler(this.InvalidDate_Format);
             this.dtp_From.ValueChanged += new ExControls.ExDateTimePicker.ValueChangedEvent(this.ComboBox_SelectIndexChanged);
             this.dtp_From.TextChanged += new System.EventHandler(this.dtp_From_TextChanged);
             this.dtp_From.DateValueChanged += new System.EventHandler(this.dtp_From_DateValueChanged);
@@ -603,7 +603,7 @@ namespace ExamineManager.Functions.Forms
             this.dtp_Date.Size = new System.Drawing.Size(93, 21);
             this.dtp_Date.TabIndex = 8;
             this.dtp_Date.Value = null;
-            this.dtp_Date.InvalidDate += new ExControls.ExDateEditor.InvalidDateEventHandler(this.InvalidDate_Fomat);
+            this.dtp_Date.InvalidDate += new ExControls.ExDateEditor.InvalidDateEventHandler(this.InvalidDate_Format);
             // 
             // label3
             // 

@@ -41,7 +41,7 @@ namespace ExamineManager.Functions.Forms
             set { listAppointment = value; }
         }
         EmployeeEntity employeeSearchPrev = null;
-        PatientEntity patienrPrev = null;
+        PatientEntity patientPrev = null;
         IList<AppointmentEntity> listAppointment = null;
         AppointmentEntity appointmentToModify = null;
         Appointment modifyAppointmentSelected = null;
@@ -772,7 +772,7 @@ namespace ExamineManager.Functions.Forms
                 // service call per overdue item on every refresh.
                 if (entity.State == 1 && entity.EndTime < DateTime.Now)
                 {
-                    UpdateFirstLoadOfAppoiment(entity);
+                    UpdateFirstLoadOfAppointment(entity);
                 }
                 InsertAppointmentToAppointments(entity);
                 InsertAppointmentToListAppoints(entity);
@@ -790,7 +790,7 @@ namespace ExamineManager.Functions.Forms
         /// SelectPatientById(id, true). Errors only show a message box and do not stop the list
         /// from being rebuilt.
         /// </summary>
-        void UpdateFirstLoadOfAppoiment(AppointmentEntity entity)
+        void UpdateFirstLoadOfAppointment(AppointmentEntity entity)
         {
             AbstractServiceFactory f = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IBusinessServices bs = f.CreateBusinessServices();
@@ -990,7 +990,7 @@ namespace ExamineManager.Functions.Forms
             return null;
         }
 
-        private void BindApppointToControl()
+        private void BindAppointmentToControl()
         {
 
         }
@@ -2225,13 +2225,13 @@ namespace ExamineManager.Functions.Forms
                     switch (temp.Value)
                     {
                         case 0:
-                            patienrPrev = this.cbb_Patient.SelectedItem as PatientEntity;
+                            patientPrev = this.cbb_Patient.SelectedItem as PatientEntity;
                             break;
                         case 1:
                             bool isSearch = searchPatient();
                             if (!isSearch)
                             {
-                                setPatient(patienrPrev);
+                                setPatient(patientPrev);
                             }
                             break;
                         default:
@@ -2240,7 +2240,7 @@ namespace ExamineManager.Functions.Forms
                 }
             }
             else
-                patienrPrev = this.cbb_Patient.SelectedItem as PatientEntity;
+                patientPrev = this.cbb_Patient.SelectedItem as PatientEntity;
         }
 
         /// <summary>
@@ -2284,7 +2284,7 @@ namespace ExamineManager.Functions.Forms
 
         }
 
-        private void InvalidDate_Fomat(object sender, EventArgs e)
+        private void InvalidDate_Format(object sender, EventArgs e)
         {
             ExControls.ExDateTimePicker dateControl = sender as ExControls.ExDateTimePicker;
             if (dateControl == null)
